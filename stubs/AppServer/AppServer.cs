@@ -7,7 +7,7 @@ using AppServerBridge.ServiceReference;
 
 namespace AppServer
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, IncludeExceptionDetailInFaults = true, UseSynchronizationContext = false)]
     public class AppServiceStandIn : IAppServiceContract
     {
         private string usuario;
@@ -84,7 +84,7 @@ namespace AppServer
 
         public object AS_DataRequest(string ProviderName, object[] Data)
         {
-            return RegistrarAS("AS_DataRequest", ProviderName, Data);
+            return RegistrarAS("AS_DataRequest", ProviderName, (object)Data);
         }
 
         public object AS_GetProviderNames()
@@ -109,7 +109,7 @@ namespace AppServer
 
         public int ProgramLogin(object[] pDataIN, out object[] pDataOUT, out string pStError)
         {
-            Registrar("ProgramLogin", pDataIN);
+            Registrar("ProgramLogin", (object)pDataIN);
             string usuarioIN = Convert.ToString(pDataIN[0]);
             pDataOUT = null;
             pStError = "";
@@ -125,7 +125,7 @@ namespace AppServer
 
         public int Generic(object[] pDataIN, out object[] pDataOUT)
         {
-            Registrar("Generic", pDataIN);
+            Registrar("Generic", (object)pDataIN);
             pDataOUT = pDataIN;
             return pDataIN.Length;
         }
@@ -149,13 +149,13 @@ namespace AppServer
 
         public int GenerarRMT(object[] pDataIN)
         {
-            Registrar("GenerarRMT", pDataIN);
+            Registrar("GenerarRMT", (object)pDataIN);
             return pDataIN.Length;
         }
 
         public void AsignaEmpresa(object[] pDataIN)
         {
-            Registrar("AsignaEmpresa", pDataIN);
+            Registrar("AsignaEmpresa", (object)pDataIN);
             empresa = Convert.ToString(pDataIN[0]);
         }
 
@@ -176,7 +176,7 @@ namespace AppServer
 
         private int Devolver(string operacion, object[] pDataIN, out object[] pDataOUT, out string pStError)
         {
-            Registrar(operacion, pDataIN);
+            Registrar(operacion, (object)pDataIN);
             pDataOUT = pDataIN;
             pStError = "";
             return pDataIN.Length;

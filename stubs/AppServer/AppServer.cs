@@ -24,7 +24,7 @@ namespace AppServer
         public static ServiceHost Abrir(int puerto)
         {
             ServiceHost host = new ServiceHost(typeof(AppServiceStandIn));
-            host.AddServiceEndpoint(typeof(IAppServiceContract), new NetTcpBinding(SecurityMode.None), "net.tcp://localhost:" + puerto + "/KNmReapdWCF");
+            host.AddServiceEndpoint(typeof(IAppServiceContract), new NetTcpBinding(SecurityMode.Transport), "net.tcp://localhost:" + puerto + "/KNmReapdWCF");
             host.Open();
             return host;
         }

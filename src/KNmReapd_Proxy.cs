@@ -40,7 +40,7 @@ namespace KNmReapdBD
     [ProgId("KNmReapdBD.KNmReapd")]
     public class KNmReapd : IKNmReapd, Midas.IAppServer, IDisposable
     {
-        private AppServerBridge.ServiceReference.IAppServiceContract com;
+        private AppServerBridge.ServiceReference.IKNmReapdWCF com;
 
         private object g_data_in;
         private object g_data_out;
@@ -648,7 +648,7 @@ namespace KNmReapdBD
             g_valueA = valueA;
             g_valueB = valueB;
 
-            com = new ServiceWrapper<AppServerBridge.ServiceReference.IAppServiceContract>(valueA, valueB).Channel;
+            com = new ServiceWrapper<AppServerBridge.ServiceReference.IKNmReapdWCF>(valueA, valueB).Channel;
         }
 
         void OnChannelFaulted(object sender, EventArgs e)
@@ -675,7 +675,7 @@ namespace AppServerBridge.ServiceReference
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace = "http://kactus", ConfigurationName = "ServiceReference.IKNmReapdWCF", SessionMode = System.ServiceModel.SessionMode.Required)]
-    public interface IAppServiceContract
+    public interface IKNmReapdWCF
     {
         [System.ServiceModel.OperationContractAttribute(Action = "http://kactus/IKNmReapdWCF/AS_ApplyUpdates", ReplyAction = "http://kactus/IKNmReapdWCF/AS_ApplyUpdatesResponse")]
         [ServiceKnownType(typeof(object[]))]

@@ -8,7 +8,7 @@ using AppServerBridge.ServiceReference;
 namespace AppServer
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, IncludeExceptionDetailInFaults = true, UseSynchronizationContext = false)]
-    public class AppServiceStandIn : IAppServiceContract
+    public class AppServiceStandIn : IKNmReapdWCF
     {
         private string usuario;
         private string empresa;
@@ -24,7 +24,7 @@ namespace AppServer
         public static ServiceHost Abrir(int puerto)
         {
             ServiceHost host = new ServiceHost(typeof(AppServiceStandIn));
-            host.AddServiceEndpoint(typeof(IAppServiceContract), new NetTcpBinding(SecurityMode.Transport), "net.tcp://localhost:" + puerto + "/KNmReapdWCF");
+            host.AddServiceEndpoint(typeof(IKNmReapdWCF), new NetTcpBinding(SecurityMode.Transport), "net.tcp://localhost:" + puerto + "/KNmReapdWCF");
             host.Open();
             return host;
         }

@@ -11,7 +11,7 @@ namespace KNmReapdBD
     [Guid("15616B11-CE49-42E3-9DE2-AF98AB55A997")]
     public interface IKNmReapd
     {
-        void Set_Appserver(string valueA, string valueB);
+        void Set_Appserver(string pStServidor, string pStServicio);
 
         int ProgramLogin(object p_data_in, out object p_data_out, out string p_txtError);
 
@@ -45,8 +45,8 @@ namespace KNmReapdBD
         private object g_data_in;
         private object g_data_out;
         private string g_Txterror;
-        private string g_valueA;
-        private string g_valueB;
+        private string g_servidor;
+        private string g_servicio;
 
         public object AS_ApplyUpdates(string ProviderName, object Delta, int MaxErrors, out int ErrorCount, ref object OwnerData)
         {
@@ -636,19 +636,19 @@ namespace KNmReapdBD
 
         private void InicializaServer()
         {
-            Set_Appserver(g_valueA, g_valueB);
+            Set_Appserver(g_servidor, g_servicio);
             if (ProgramLogin(g_data_in, out g_data_out, out g_Txterror) == 1)
             {
                 throw new System.Runtime.InteropServices.COMException(g_Txterror);
             }
         }
 
-        public void Set_Appserver(string valueA, string valueB)
+        public void Set_Appserver(string pStServidor, string pStServicio)
         {
-            g_valueA = valueA;
-            g_valueB = valueB;
+            g_servidor = pStServidor;
+            g_servicio = pStServicio;
 
-            com = new ServiceWrapper<AppServerBridge.ServiceReference.IKNmReapdWCF>(valueA, valueB).Channel;
+            com = new ServiceWrapper<AppServerBridge.ServiceReference.IKNmReapdWCF>(pStServidor, pStServicio).Channel;
         }
 
         void OnChannelFaulted(object sender, EventArgs e)

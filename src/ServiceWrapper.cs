@@ -6,11 +6,11 @@ namespace KactusDiscovery
     {
         public T Channel;
 
-        // valueA: host y puerto del servidor de aplicaciones (localhost:8090); valueB: nombre del servicio (KNmReapdWCF).
-        public ServiceWrapper(string valueA, string valueB)
+        // servidor: host y puerto del servidor de aplicaciones (localhost:8090); servicio: nombre del servicio (KNmReapdWCF).
+        public ServiceWrapper(string servidor, string servicio)
         {
             NetTcpBinding binding = new NetTcpBinding(SecurityMode.Transport);
-            ChannelFactory<T> factory = new ChannelFactory<T>(binding, new EndpointAddress("net.tcp://" + valueA + "/" + valueB));
+            ChannelFactory<T> factory = new ChannelFactory<T>(binding, new EndpointAddress("net.tcp://" + servidor + "/" + servicio));
             Channel = factory.CreateChannel();
         }
     }

@@ -335,7 +335,7 @@ namespace KNmReapdBD
             try
             {
                 object[] pDataOUTarr;
-                int pTTRespuesta = (int)com.Generic(pDataINarr, out pDataOUTarr);
+                int pTTRespuesta = com.Generic(pDataINarr, out pDataOUTarr);
 
                 pDataOUT = pDataOUTarr;
 
@@ -363,9 +363,7 @@ namespace KNmReapdBD
         {
             try
             {
-                DateTime pTTRespuesta = com.BuscarFechaServidor();
-
-                return pTTRespuesta;
+                return com.BuscarFechaServidor();
             }
             catch (System.ServiceModel.FaultException Ex)
             {
@@ -447,10 +445,7 @@ namespace KNmReapdBD
 
                 pDataINarr = (object[])pDataIN;
 
-                int pTTRespuesta;
-                pTTRespuesta = com.GenerarRMT(pDataINarr);
-
-                return pTTRespuesta;
+                return com.GenerarRMT(pDataINarr);
             }
             catch (System.ServiceModel.FaultException Ex)
             {

@@ -176,7 +176,7 @@ namespace KNmReapdBD
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -202,7 +202,7 @@ namespace KNmReapdBD
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -227,7 +227,7 @@ namespace KNmReapdBD
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -252,7 +252,7 @@ namespace KNmReapdBD
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -276,7 +276,7 @@ namespace KNmReapdBD
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -347,11 +347,11 @@ namespace KNmReapdBD
             }
             catch (System.ServiceModel.CommunicationException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + MensajeInactividad);
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -371,11 +371,11 @@ namespace KNmReapdBD
             }
             catch (System.ServiceModel.CommunicationException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -396,11 +396,11 @@ namespace KNmReapdBD
             }
             catch (System.ServiceModel.CommunicationException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -425,11 +425,11 @@ namespace KNmReapdBD
             }
             catch (System.ServiceModel.CommunicationException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -453,11 +453,11 @@ namespace KNmReapdBD
             }
             catch (System.ServiceModel.CommunicationException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -481,11 +481,11 @@ namespace KNmReapdBD
             }
             catch (System.ServiceModel.CommunicationException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (System.TimeoutException Ex)
             {
-                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + Message);
+                throw new System.Runtime.InteropServices.COMException(Ex.GetType().FullName + "  " + MensajeInactividad);
             }
             catch (Exception Ex)
             {
@@ -623,7 +623,7 @@ namespace KNmReapdBD
             }
         }
 
-        private string Message = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
+        private string MensajeInactividad = "El tiempo de inactividad ha sido superado, por favor ingrese nuevamente";
 
         public KNmReapd()
         {
